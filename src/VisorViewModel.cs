@@ -11,7 +11,7 @@ namespace Lormemex.Cogs.Visor.ViewModel
     /// <summary>
     /// ViewModel wrapping the components that are used by the Visor.
     /// </summary>
-    public class VisorViewModel : ViewModel
+    public class VisorViewModel : ComponentModel.ViewModel
     {
         /// <summary>
         /// Gets the Id of the object.
