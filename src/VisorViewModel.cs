@@ -23,6 +23,9 @@ namespace Lormemex.Cogs.Visor.ViewModel
         /// through Components_CollectionChanged.
         /// </summary>
         private List<ComponentSubscription> subscriptions = new List<ComponentSubscription>();
+        // The collection that the handler is attached to, and the components it held after its last change.
+        private ComponentCollection watchedComponents;
+        private List<ViewModelComponent> heldComponents;
         internal VisorViewModel()
         {
             // The Components collection is watched only after it has been assigned. Assigning
@@ -34,9 +37,15 @@ namespace Lormemex.Cogs.Visor.ViewModel
         void VisorViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // An empty property name means all properties changed, so it is handled like a change
-            // to Components. The same collection gets another handler on every such event.
+            // to Components. The handler moves from the collection watched so far to the current one.
             if (e.PropertyName == "" || e.PropertyName == nameof(Components))
             {
+                if (watchedComponents != null)
+                {
+                    watchedComponents.CollectionChanged -= Components_CollectionChanged;
+                }
+                watchedComponents = Components;
+                heldComponents = Components?.ToList();
                 if (Components != null)
                 {
                     Components.CollectionChanged += Components_CollectionChanged;
@@ -46,9 +55,21 @@ namespace Lormemex.Cogs.Visor.ViewModel
 
         void Components_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            // Only Add and Remove are handled. Replace and Reset actions leave the subscriptions
-            // untouched.
-            if(e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
+            // Replace is handled as a Remove followed by an Add. A Reset (Clear) carries no old
+            // items, so the components held before it count as removed.
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                foreach (var removed in e.OldItems ?? heldComponents)
+                {
+                    foreach (var sub in subscriptions.Where(sub => sub.Type.IsAssignableFrom(removed.GetType())))
+                    {
+                        // Detaches the handler and reports the removal by calling back with a null
+                        // sender.
+                        RemoveSubscription(removed as ViewModelComponent, sub);
+                    }
+                }
+            }
+            if(e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace)
             {
                 foreach(var added in e.NewItems)
                 {
@@ -60,18 +81,7 @@ namespace Lormemex.Cogs.Visor.ViewModel
                     }
                 }
             }
-            else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
-            {
-                foreach (var removed in e.OldItems)
-                {
-                    foreach (var sub in subscriptions.Where(sub => sub.Type.IsAssignableFrom(removed.GetType())))
-                    {
-                        // Detaches the handler and reports the removal by calling back with a null
-                        // sender.
-                        RemoveSubscription(removed as ViewModelComponent, sub);
-                    }
-                }
-            }
+            heldComponents = Components.ToList();
         }
 
         /// <summary>

@@ -35,6 +35,29 @@ public class ComponentTests
         viewModel.UnsubscribeComponent<LabelComponent>(labelCallback);
         label.Text = "B";
         Assert.Equal([(label, "")], calls);
+
+        viewModel.UnsubscribeComponent<ScaleComponent>(Record);
+        viewModel.SubscribeComponent<LabelComponent>(labelCallback);
+        calls.Clear();
+        var old = viewModel.Components;
+        viewModel.Components = old;
+        var first = new LabelComponent();
+        var second = new LabelComponent();
+        old.Add(first);
+        old[old.IndexOf(first)] = second;
+        first.Text = "A";
+        second.Text = "B";
+        Assert.Equal([(first, ""), (null, ""), (second, ""), (second, "Text")], calls);
+
+        calls.Clear();
+        old.Clear();
+        second.Text = "C";
+        Assert.Equal([(null, ""), (null, "")], calls);
+
+        calls.Clear();
+        viewModel.Components = [];
+        old.Add(first);
+        Assert.Empty(calls);
     }
 
     [Fact]
