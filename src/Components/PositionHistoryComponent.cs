@@ -68,6 +68,7 @@ public class PositionHistoryComponent : ViewModelComponent
         {
             history = new Queue<DisplayPosition>(1024);
             filteredPoints = new Queue<DisplayPosition>(1024);
+            lastPosition = default;
             foreach (DisplayPosition p in value)
             {
                 AddEntry(p);
