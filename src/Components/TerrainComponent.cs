@@ -11,7 +11,7 @@ namespace Lormemex.Cogs.Visor.ViewModel.Components;
 /// </summary>
 public class OceanComponent : ViewModelComponent
 {
-    private IViewModel? terrainId;
+    private IViewModel? terrain;
     private Math.Vector4? deepColor;
     private Math.Vector4? shallowColor;
     private Math.Vector4? roughColor;
@@ -23,8 +23,8 @@ public class OceanComponent : ViewModelComponent
     
     public IViewModel? Terrain
     {
-        get => terrainId;
-        set => SetProperty(ref terrainId, value);
+        get => terrain;
+        set => SetProperty(ref terrain, value);
     }
 
     public Math.Vector4? DeepColor
@@ -164,15 +164,15 @@ public sealed class TerrainPropertiesData : ValueObject<TerrainPropertiesData>
 /// </summary>
 public class TerrainComponent : ViewModelComponent
 {
-    private ObservableCollection<IViewModel> textureIds = new();
-    private IViewModel? elevationId;
+    private ObservableCollection<IViewModel> textureSources = new();
+    private IViewModel? elevationSource;
     private string customComputeColor;
     private TerrainPropertiesData terrainProperties;
 
     public IViewModel? ElevationSource
     {
-        get => elevationId;
-        set => SetProperty(ref elevationId, value);
+        get => elevationSource;
+        set => SetProperty(ref elevationSource, value);
     }
 
     public TerrainPropertiesData TerrainProperties
@@ -181,7 +181,7 @@ public class TerrainComponent : ViewModelComponent
         set => SetProperty(ref terrainProperties, value);
     }
 
-    public ObservableCollection<IViewModel> TextureSources => textureIds;
+    public ObservableCollection<IViewModel> TextureSources => textureSources;
 
     public string CustomComputeColor
     {
