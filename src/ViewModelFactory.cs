@@ -17,20 +17,19 @@ namespace Lormemex.Cogs.Visor.ViewModel
             // The id is stored on the VisorComponent, and VisorViewModel.Id reads it back from
             // there.
             var visorComponent = new VisorComponent { Id = id };
-            var positionComponent = new PositionComponent()
-            { };
+            var positionComponent = new PositionComponent();
 
-            var hierarchyComponent = new HierarchyComponent { };
+            var hierarchyComponent = new HierarchyComponent();
 
-            var selectionComponent = new SelectionComponent() { };
+            var selectionComponent = new SelectionComponent();
 
-            var rotationComponent = new RotationComponent() { };
+            var rotationComponent = new RotationComponent();
 
-            var viewerFilterComponent = new ViewerFilterComponent() { };
-            var visibilityComponent = new VisibilityComponent() { };
-            var scaleComponent = new ScaleComponent() { };
-            var propertiesComponent = new PropertiesComponent { };
-            var renderComponent = new RenderComponent { };
+            var viewerFilterComponent = new ViewerFilterComponent();
+            var visibilityComponent = new VisibilityComponent();
+            var scaleComponent = new ScaleComponent();
+            var propertiesComponent = new PropertiesComponent();
+            var renderComponent = new RenderComponent();
 
             // Every component goes both into Components and into its typed property. The two must
             // stay in step, because callers may read either one.
